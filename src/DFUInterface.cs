@@ -7,21 +7,6 @@ using System.Threading;
 
 namespace TorlaTec
 {
-    //********************************************************
-    public enum enSysOperation
-    {
-        Idle,
-        Disconnecting,
-        Reading,
-        Erasing,
-        Programming,
-        Verifying,
-        Verify_Pass,
-        Verify_Fail,
-        Read_Complete
-    };
-
-
     //Class to pass DFU Context back 
     public class StateEventArgs : EventArgs
     {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Shell32; // for playing audio file
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;
@@ -188,10 +187,6 @@ namespace TorlaTec
         String Segment = "%";
         String SelectedProgramSet = "";
 
-        // declarations for play audio file
-        Shell32.Shell sc = (Shell32.Shell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(
-                    new Guid("13709620-C279-11CE-A49E-444553540000")));
-
         public Form1()
             {
             InitializeComponent();
@@ -201,8 +196,7 @@ namespace TorlaTec
 
 		private void Form1_Load(object sender, EventArgs e)
 			{ // start of functon
-			string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;" + @"Data Source=C:\Ful Data\Database\Telririo Main Database.accdb;" +
-                @"Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+			string connectionString = Properties.Settings.Default.Telririo_Main_DatabaseConnectionString;
 			Customer_TableTableAdapter.Connection.ConnectionString = connectionString;
 			Customer_TableTableAdapter.Fill(telririo_Main_DatabaseDataSet.Customer_Table);
 
@@ -358,11 +352,11 @@ namespace TorlaTec
             if (dialogForm.ShowDialog() == DialogResult.OK)
                 {
                 SounderID = dialogForm.SounderID; //get the sounder ID from the database after the select button is pressed
-                // Max Messages is re-read here, but SounderProductID keeps the value from the
-                // first row loaded in Form1_Load.
+                // Sounder Type, Max Messages and Product id are re-read for the chosen type.
                 DataRow SounderTypeRow = telririo_Main_DatabaseDataSet.Sounder_Type_Table.Rows.Find(SounderID);
                 SounderType = SounderTypeRow["Sounder Type"].ToString();
                 SounderMaxMessages = (int)SounderTypeRow["Max Messages"];
+                SounderProductID = Convert.ToInt16(SounderTypeRow["Product id"].ToString(), 16);
                 tones_Selection_QueryTableAdapter.FillBy(telririo_Main_DatabaseDataSet.Tones_Selection_Query, SounderType);
                 programSort();
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using TorlaTec.Telririo_Main_DatabaseDataSetTableAdapters;
 using TorlaTec.Properties;
-using AxWMPLib;
 
 namespace TorlaTec
 {
