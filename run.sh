@@ -11,7 +11,7 @@ cp stubs/wav/*.wav run/Wav/
 if [ ! -f "run/Database/Telririo Main Database.db" ]; then
     cat src/Database/schema.sql stubs/sample-data.sql | sqlite3 "run/Database/Telririo Main Database.db"
 fi
-export FULDFU_VID="${FULDFU_VID-VIDX}" FULDFU_PID="${FULDFU_PID-PIDX}" FULDFU_NAME="${FULDFU_NAME-Sounder}"
+export FULDFU_VID="${FULDFU_VID-2B4C}" FULDFU_PID="${FULDFU_PID-0201}" FULDFU_NAME="${FULDFU_NAME-Syleza Sounder}"
 export FULDFU_FLASH="${FULDFU_FLASH-$PWD/run/sounder-flash.bin}"
 export ALSA_CONFIG_PATH="$PWD/stubs/alsa-null.conf"
 cd run

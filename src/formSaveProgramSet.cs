@@ -34,8 +34,8 @@ namespace TorlaTec
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            DataTable sets = telririo_Main_DatabaseDataSet.Program_Set_Table;
-            program_Set_TableTableAdapter.FillBy(telririo_Main_DatabaseDataSet.Program_Set_Table, name);
+            Telririo_Main_DatabaseDataSet.Program_Set_TableDataTable sets = telririo_Main_DatabaseDataSet.Program_Set_Table;
+            program_Set_TableTableAdapter.FillBy(sets, name);
             if (sets.Rows.Count > 0)
             {
                 if (MessageBox.Show(this, "Program set " + name + " already exists. Overwrite?", "Save Program Set",
@@ -48,7 +48,7 @@ namespace TorlaTec
             else
             {
                 program_Set_TableTableAdapter.Insert(name, ProjectID(project), sounderId);
-                program_Set_TableTableAdapter.FillBy(telririo_Main_DatabaseDataSet.Program_Set_Table, name);
+                program_Set_TableTableAdapter.FillBy(sets, name);
                 ExistingProgramSet = false;
             }
             ProgramSetID = (int)sets.Rows[sets.Rows.Count - 1]["ID"];
