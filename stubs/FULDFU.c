@@ -98,7 +98,7 @@ static int set(Job *j, int o, int p)
 
 static int step(Job *j, int o)
 {
-    for (int p = 0; p <= 100; p += 10, usleep(40000))
+    for (int p = 0; p <= 100; p += 10, usleep(50000))
         if (!set(j, o, p))
             return 0;
     return 1;

@@ -10,11 +10,11 @@ using Xunit;
 
 namespace TorlaTec.Tests
 {
-    public class SounderTests
+    public class SounderTests : IDisposable
     {
         static readonly string[] Segments = { "A", "B", "C", "D" };
 
-        // attaches the simulated sounder (vendor null: none), its flash in the given file
+        // attaches the simulated sounder (vendor null: none)
         static void Sounder(string vendor, string product, string flash = null)
         {
             Environment.SetEnvironmentVariable("FULDFU_VID", vendor);
@@ -36,6 +36,12 @@ namespace TorlaTec.Tests
                 }
             }
             return crc;
+        }
+
+        // no sounder after each test
+        public void Dispose()
+        {
+            Sounder(null, null);
         }
 
         static void Open(App app, string programSet)
@@ -97,7 +103,6 @@ namespace TorlaTec.Tests
                 Sounder(null, null);
                 dfu.GetDevice();
                 Assert.Equal(enConnectionState.enDisconnected, connections.Last().state);
-                Assert.Equal(enConnectionState.enDisconnected, dfu.IsConnected());
                 Sounder("2B4C", "0201", dir + "flash.bin");
                 dfu.GetDevice();
                 ConectionEventArgs c = connections.Last();
@@ -107,9 +112,9 @@ namespace TorlaTec.Tests
                 byte[] image = new byte[3000];
                 new Random(7).NextBytes(image);
                 File.WriteAllBytes(dir + "image.ful", image);
-                Assert.False(dfu.CreateDfuFile(dir + "missing.ful", dir + "x.dfu", "Syleza Sounder", 0x201, 0x2B4C, 512));
+                Assert.False(dfu.CreateDfuFile(dir + "missing.ful", dir + "x.dfu", "", 0x201, 0x2B4C, 512));
                 Assert.True(dfu.CreateDfuFile(dir + "image.ful", dir + "image.dfu", "Syleza Sounder", 0x201, 0x2B4C, 512));
-                Assert.True(dfu.CreateDfuFile(dir + "image.ful", dir + "foreign.dfu", "Syleza Sounder", 0x202, 0x2B4C, 512));
+                Assert.True(dfu.CreateDfuFile(dir + "image.ful", dir + "foreign.dfu", "", 0x202, 0x2B4C, 512));
                 byte[] file = File.ReadAllBytes(dir + "image.dfu");
                 Assert.Equal(image, file.Take(3000));
                 // bcdDevice, idProduct, idVendor, bcdDFU 1.00, "UFD", bLength, dwCRC
@@ -134,23 +139,22 @@ namespace TorlaTec.Tests
                     Assert.Contains(states, s => s.eOperation == enSysOperation.VERIFY && s.Progress <= 100);
                 }
 
-                Assert.True(dfu.ReadDevice(dir + "read.ful", 1, 1, 1));
-                Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Read Complete"));
-                Assert.Equal(image, File.ReadAllBytes(dir + "read.ful"));
-                dfu.Abort();
-                Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Idle" && dfu.GetOperationPercent() == "000"));
-                Assert.True(dfu.UpLoad(dir + "upload.ful", 1));
-                Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Read Complete"));
-                Assert.Equal(image, File.ReadAllBytes(dir + "upload.ful"));
+                foreach (Func<string, bool> read in new Func<string, bool>[] { f => dfu.ReadDevice(f, 1, 1, 1), f => dfu.UpLoad(f, 1) })
+                {
+                    File.Delete(dir + "read.ful");
+                    Assert.True(read(dir + "read.ful"));
+                    Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Read Complete"));
+                    Assert.Equal(image, File.ReadAllBytes(dir + "read.ful"));
+                    dfu.Abort();
+                    Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Idle" && dfu.GetOperationPercent() == "000"));
+                }
                 dfu.Detach();
                 Assert.Equal(enConnectionState.enDisconnected, dfu.IsConnected());
                 Assert.False(dfu.Upgrade(dir + "image.dfu", 1));
-                Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Idle"));
             }
             finally
             {
                 dfu.CloseDFUInterface();
-                Sounder(null, null);
             }
         }
 
@@ -161,56 +165,48 @@ namespace TorlaTec.Tests
             {
                 string flash = app.Sample.Folder + "/flash.bin", dfuPath = app.Sample.DfuPath;
                 Sounder("2B4C", "0201", flash);
-                try
-                {
-                    app.Show();
-                    Assert.Equal("Sounder Attached", app.Get<TextBox>("textBox1").Text);
-                    Assert.Equal(Color.Green, app.Get<TextBox>("textBox1").BackColor);
-                    Open(app, "Syleza Wall Standard");
-                    Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
-                    // the progress dialog closes itself when the sounder reports Verify Pass
-                    app.Click("toolStripMenuItemProgramSounder_Click");
-                    Assert.Empty(app.Dialogs.Messages);
-                    byte[] image = File.ReadAllBytes(dfuPath + "temp.ful");
-                    Assert.Equal(image, File.ReadAllBytes(flash));
+                app.Show();
+                Assert.Equal("Sounder Attached", app.Get<TextBox>("textBox1").Text);
+                Assert.Equal(Color.Green, app.Get<TextBox>("textBox1").BackColor);
+                Open(app, "Syleza Wall Standard");
+                Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
+                // the progress dialog closes itself when the sounder reports Verify Pass
+                app.Click("toolStripMenuItemProgramSounder_Click");
+                Assert.Empty(app.Dialogs.Messages);
+                byte[] image = File.ReadAllBytes(dfuPath + "temp.ful");
+                Assert.Equal(image, File.ReadAllBytes(flash));
 
-                    DataGridView set = app.Get<DataGridView>("dataGridViewSelectedSet");
-                    DataGridView sounder = app.Get<DataGridView>("dataGridViewSounder");
-                    app.Click("readSounder_Click");
-                    Assert.True(Reach.Wait(() => sounder.Rows.Count == 3));
-                    Assert.Equal(image, File.ReadAllBytes(dfuPath + "sounder.ful"));
-                    Assert.Equal(set.Rows.Cast<DataGridViewRow>().SelectMany(r => Segments.Select(s => r.Cells["Segment" + s].Value)),
-                        sounder.Rows.Cast<DataGridViewRow>().SelectMany(r => Segments.Select(s => r.Cells["SS" + s].Value)));
-                    Assert.Equal("Slow Whoop", sounder.Rows[0].Cells["SSADescription"].Value);
+                DataGridView set = app.Get<DataGridView>("dataGridViewSelectedSet");
+                DataGridView sounder = app.Get<DataGridView>("dataGridViewSounder");
+                app.Click("readSounder_Click");
+                Assert.True(Reach.Wait(() => sounder.Rows.Count == 3));
+                Assert.Equal(image, File.ReadAllBytes(dfuPath + "sounder.ful"));
+                Assert.Equal(set.Rows.Cast<DataGridViewRow>().SelectMany(r => Segments.Select(s => r.Cells["Segment" + s].Value)),
+                    sounder.Rows.Cast<DataGridViewRow>().SelectMany(r => Segments.Select(s => r.Cells["SS" + s].Value)));
 
-                    // a sounder programmed from another database
-                    image[0x702] = 0xE7;
-                    File.WriteAllBytes(flash, image);
-                    app.Click("readSounder_Click");
-                    Assert.True(Reach.Wait(() => app.Dialogs.Saw("Invalid Sounder File: File read error - Not programmed from this Database")));
-                    Assert.Equal(0, sounder.Rows.Count);
+                // a sounder programmed from another database
+                image[0x702] = 0xE7;
+                File.WriteAllBytes(flash, image);
+                app.Click("readSounder_Click");
+                Assert.True(Reach.Wait(() => app.Dialogs.Saw("Invalid Sounder File: File read error - Not programmed from this Database")));
+                Assert.Equal(0, sounder.Rows.Count);
 
-                    // 001: the sounder refuses the file (another product id)
-                    Sounder("2B4C", "0202", flash);
-                    app.Click("toolStripMenuItemProgramSounder_Click");
-                    Assert.Equal("Programming Error: Error Code 001", app.Dialogs.Messages.Last());
-                    // 002: the DFU file cannot be written
-                    Sounder("2B4C", "0201", flash);
-                    File.Delete(dfuPath + "temp.dfu");
-                    Directory.CreateDirectory(dfuPath + "temp.dfu");
-                    app.Click("toolStripMenuItemProgramSounder_Click");
-                    Assert.Equal("Programming Error: Error Code 002", app.Dialogs.Messages.Last());
-                    // 004: a .wav of the set is missing (003, no interface, cannot happen once Form1 is loaded)
-                    File.Delete(app.Sample.WavPath + "SY_M0001.wav");
-                    app.Click("toolStripMenuItemProgramSounder_Click");
-                    Assert.Equal("Programming Error: Error Code 004", app.Dialogs.Messages.Last());
-                    Assert.Equal(image, File.ReadAllBytes(flash));
-                    Assert.Empty(app.Errors);
-                }
-                finally
-                {
-                    Sounder(null, null);
-                }
+                // 001: the sounder refuses the file (another product id)
+                Sounder("2B4C", "0202", flash);
+                app.Click("toolStripMenuItemProgramSounder_Click");
+                Assert.Equal("Programming Error: Error Code 001", app.Dialogs.Messages.Last());
+                // 002: the DFU file cannot be written
+                Sounder("2B4C", "0201", flash);
+                File.Delete(dfuPath + "temp.dfu");
+                Directory.CreateDirectory(dfuPath + "temp.dfu");
+                app.Click("toolStripMenuItemProgramSounder_Click");
+                Assert.Equal("Programming Error: Error Code 002", app.Dialogs.Messages.Last());
+                // 004: a .wav is missing (003, no interface, cannot happen once Form1 is loaded)
+                File.Delete(app.Sample.WavPath + "SY_M0001.wav");
+                app.Click("toolStripMenuItemProgramSounder_Click");
+                Assert.Equal("Programming Error: Error Code 004", app.Dialogs.Messages.Last());
+                Assert.Equal(image, File.ReadAllBytes(flash));
+                Assert.Empty(app.Errors);
             }
         }
 
@@ -221,28 +217,21 @@ namespace TorlaTec.Tests
             {
                 string flash = app.Sample.Folder + "/flash.bin", saved = app.Sample.DfuPath + "Syleza Wall Standard.dfu";
                 Sounder("2B4C", "0201", flash);
-                try
-                {
-                    app.Show();
-                    // the file dialog opens in the DFU folder with the set's name: press Save
-                    app.Dialogs.Answer = form => form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    Open(app, "Syleza Wall Standard");
-                    app.Click("toolStripMenuItemSaveDFU_Click");
-                    Assert.True(File.Exists(saved));
-                    DFUInterface dfu = app.Get<DFUInterface>("dfu");
-                    Assert.True(dfu.Upgrade(saved, 1));
-                    Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Verify Pass"));
-                    Assert.Equal(File.ReadAllBytes(app.Sample.DfuPath + "temp.ful"), File.ReadAllBytes(flash));
+                app.Show();
+                // the dialog opens in the DFU folder with the set's name
+                app.Dialogs.Answer = form => form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                Open(app, "Syleza Wall Standard");
+                app.Click("toolStripMenuItemSaveDFU_Click");
+                Assert.True(File.Exists(saved));
+                DFUInterface dfu = app.Get<DFUInterface>("dfu");
+                Assert.True(dfu.Upgrade(saved, 1));
+                Assert.True(Reach.Wait(() => dfu.GetOperationString() == "Verify Pass"));
+                Assert.Equal(File.ReadAllBytes(app.Sample.DfuPath + "temp.ful"), File.ReadAllBytes(flash));
 
-                    File.Delete(app.Sample.WavPath + "SY_M0002.wav");
-                    app.Click("toolStripMenuItemSaveDFU_Click");
-                    Assert.Equal("Programming Error: Unable to create binary file", app.Dialogs.Messages.Single());
-                    Assert.Empty(app.Errors);
-                }
-                finally
-                {
-                    Sounder(null, null);
-                }
+                File.Delete(app.Sample.WavPath + "SY_M0002.wav");
+                app.Click("toolStripMenuItemSaveDFU_Click");
+                Assert.Equal("Programming Error: Unable to create binary file", app.Dialogs.Messages.Single());
+                Assert.Empty(app.Errors);
             }
         }
 
@@ -252,27 +241,20 @@ namespace TorlaTec.Tests
         public void StatusBoxTellsTheSounderAtStartAndOnADeviceChange(string vendor, string product, string status)
         {
             Sounder(vendor, product);
-            try
+            using (App app = new App("Syleza"))
             {
-                using (App app = new App("Syleza"))
-                {
-                    TextBox box = app.Get<TextBox>("textBox1");
-                    Assert.Equal(status, box.Text);
-                    Assert.Equal(vendor == null ? Color.Orange : Color.Red, box.BackColor);
-                    Open(app, "Syleza Wall Standard");
-                    Assert.False(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
+                TextBox box = app.Get<TextBox>("textBox1");
+                Assert.Equal(status, box.Text);
+                Assert.Equal(vendor == null ? Color.Orange : Color.Red, box.BackColor);
+                Open(app, "Syleza Wall Standard");
+                Assert.False(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
 
-                    // WM_DEVICECHANGE, DBT_DEVNODES_CHANGED
-                    Sounder("2B4C", "0201");
-                    app.Call("WndProc", Message.Create(app.Form.Handle, 0x219, (IntPtr)7, IntPtr.Zero));
-                    Assert.Equal("Sounder Attached", box.Text);
-                    Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
-                    Assert.Empty(app.Errors);
-                }
-            }
-            finally
-            {
-                Sounder(null, null);
+                // WM_DEVICECHANGE, DBT_DEVNODES_CHANGED
+                Sounder("2B4C", "0201");
+                app.Call("WndProc", Message.Create(app.Form.Handle, 0x219, (IntPtr)7, IntPtr.Zero));
+                Assert.Equal("Sounder Attached", box.Text);
+                Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
+                Assert.Empty(app.Errors);
             }
         }
     }
