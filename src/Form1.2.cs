@@ -568,6 +568,7 @@ namespace TorlaTec
                 foreach (DataGridViewRow row in dataGridViewSequenceBuilder.Rows)
                     {
                     sumTime = new TimeSpan(0);
+                    Boolean earlierWarning = warningMessage;
 
                     tempTime = Convert.ToDateTime(row.Cells["SegAPlayLength"].Value);
                     // Only the hour, minute and second of the stored DateTime count. Blank
@@ -592,10 +593,9 @@ namespace TorlaTec
                             (row.Index == 31))
                             {
                             row.Cells["SegA"].Style.BackColor = Color.LightGray;
-                            // Setting the flag to false here also cancels any warning raised by
-                            // earlier rows, since the flag is shared across the loop. Only rows
-                            // processed after row 32 could set it again, and row 32 is last.
-                            warningMessage = false;
+                            // Only the warning this row raised for its own segment A is dropped;
+                            // warnings of earlier rows stand.
+                            warningMessage = earlierWarning;
                             }
                         else
                             { 

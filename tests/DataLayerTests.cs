@@ -50,10 +50,13 @@ namespace TorlaTec.Tests
 
             // Sets of a sounder type shared by customer All are listed for every customer, also
             // by the given Fill.
-            sample.Execute("UPDATE [Sounder Type Table] SET Customer = 'All' WHERE [Sounder Type] = 'Vantrel Compact'");
-            Assert.Equal(new[] { "Ixdalin Default", "Vantrel Basic" }, Sets("Ixdalin", "%", "%", "%"));
+            sample.Execute("INSERT INTO [Sounder Type Table] VALUES (4, 'Shared Base', 20, '0301', 'All')");
+            sample.Execute("INSERT INTO [Program Set Table] VALUES (4, 'Shared Basic', 2, 4)");
+            sample.Execute("INSERT INTO [Sequence Table] VALUES (9, 6, 1, 1, 1)");
+            sample.Execute("INSERT INTO [Program Set XRef] VALUES (9, 4, 9)");
+            Assert.Equal(new[] { "Ixdalin Default", "Shared Basic" }, Sets("Ixdalin", "%", "%", "%"));
             new Program_Set_Table_QueryTableAdapter().Fill(ds.Program_Set_Table_Query, "Syleza");
-            Assert.Equal(new[] { "Syleza Ceiling Alarm", "Syleza Wall Standard", "Vantrel Basic" },
+            Assert.Equal(new[] { "Shared Basic", "Syleza Ceiling Alarm", "Syleza Wall Standard" },
                 ds.Program_Set_Table_Query.Rows.Cast<DataRow>().Select(r => (string)r["File Name"]).OrderBy(n => n));
         }
 
@@ -106,7 +109,7 @@ namespace TorlaTec.Tests
 
             // Ixdalin's messages plus the blank and every tone (customer All), not Syleza's.
             new Message_TableTableAdapter().Fill(ds.Message_Table, 1);
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 57, 58, 59, 60, 61, 62 }, Ids(ds.Message_Table));
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 57, 58, 59, 60, 61, 62 }, Ids(ds.Message_Table));
             Assert.Equal("B", ds.Message_Table.Rows.Find((short)1)["Message"]);
             DataRow bmw = ds.Message_Table.Rows.Find((short)62);
             Assert.Equal("M0029", bmw["Message"]);
@@ -183,7 +186,7 @@ namespace TorlaTec.Tests
         {
             new Sequence_TableTableAdapter().Fill(ds.Sequence_Table);
             new Program_Set_XRefTableAdapter().Fill(ds.Program_Set_XRef);
-            Assert.Equal(10, ds.Sequence_Table.Count);
+            Assert.Equal(8, ds.Sequence_Table.Count);
 
             // A new set, as the save dialog makes it.
             Program_Set_TableTableAdapter sets = new Program_Set_TableTableAdapter();
@@ -197,14 +200,14 @@ namespace TorlaTec.Tests
 
             Save(id, false, new[] { 2, 10, 1, 1 }, new[] { 12, 13, 14, 1 });
             Assert.Equal(new[] { "T01,M0001,B,B", "M0003,M0004,M0005,B" }, Codes("New Set"));
-            Assert.Equal(12, ds.Sequence_Table.Count);
-            Assert.True((int)ds.Sequence_Table.Rows[11]["ID"] > (int)ds.Sequence_Table.Rows[10]["ID"]);
+            Assert.Equal(10, ds.Sequence_Table.Count);
+            Assert.True((int)ds.Sequence_Table.Rows[9]["ID"] > (int)ds.Sequence_Table.Rows[8]["ID"]);
             Assert.Equal(new[] { "Syleza Wall Standard" }, Sets("Syleza", "%M0003%", "Harbour Tower", "%"));
             Assert.Equal(new[] { "New Set" }, Sets("Syleza", "%M0005%", "Depot", "Syleza Wall"));
 
             Save(id, true, new[] { 3, 1, 1, 1 });
             Assert.Equal(new[] { "T02,B,B,B" }, Codes("New Set"));
-            Assert.Equal(11L, sample.Scalar("SELECT COUNT(*) FROM [Sequence Table]"));
+            Assert.Equal(9L, sample.Scalar("SELECT COUNT(*) FROM [Sequence Table]"));
             Assert.Equal(1L, sample.Scalar("SELECT COUNT(*) FROM [Program Set XRef] WHERE [Program Set ID] = ?", id));
             Assert.Equal(new[] { "T01,M0001,M0002,B", "M0003,M0004,B,B", "T02,M0001,M0004,M0006" }, Codes("Syleza Wall Standard"));
         }

@@ -230,5 +230,38 @@ namespace TorlaTec.Tests
                 Assert.Empty(app.Errors);
             }
         }
+
+        [Fact]
+        public void IxdalinSavesThePlainTemplateButRefusesARowOverTheLimit()
+        {
+            using (App app = new App("Ixdalin"))
+            {
+                const string sequences = "SELECT COUNT(*) FROM [Sequence Table]";
+                int saveDialogs = 0;
+                app.Dialogs.Answer = form =>
+                {
+                    if (form is formSaveProgramSet && form.Tag == null)
+                    {
+                        form.Tag = ++saveDialogs;
+                        form.Get<TextBox>("textBoxProgramSetName").Text = "Ixdalin Template " + saveDialogs;
+                        form.Get<ComboBox>("comboBoxProject").Text = "Depot";
+                        form.BeginInvoke((Action)form.Get<Button>("buttonOK").PerformClick);
+                    }
+                };
+                long before = (long)app.Sample.Scalar(sequences);
+                app.Click("toolStripMenuItemSaveProgramSet_Click");
+                Assert.Equal(before + 32, app.Sample.Scalar(sequences));
+                Assert.False(app.Dialogs.Saw("Playlength Error"));
+
+                app.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                DataGridView messages = app.Get<DataGridView>("dataGridViewMessages");
+                Drop(app, messages.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["MessageMessage"].Value == "M0029").Cells["MessageMessage"], 1, "SegA");
+                app.Click("toolStripMenuItemSaveProgramSet_Click");
+                Assert.True(app.Dialogs.Saw("Playlength Error"));
+                Assert.Equal(1, saveDialogs);
+                Assert.Equal(before + 32, app.Sample.Scalar(sequences));
+                Assert.Empty(app.Errors);
+            }
+        }
     }
 }
