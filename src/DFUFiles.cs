@@ -64,6 +64,7 @@ namespace TorlaTec
             // Data area starts at 0x800, after the header, file table and the word table at 0x700.
             long FilePos = 0x800;
             int count = 1;
+            FileStream fS = null;
 
             try
             {
@@ -76,7 +77,7 @@ namespace TorlaTec
                 // Open the file for writing (used to write multi-store directory and contents)
                 String dir = TorlaTec.Properties.Settings.Default.Wav_File_Path;
 
-                FileStream fS = new FileStream(dir1 + "temp.ful", FileMode.CreateNew, FileAccess.ReadWrite);
+                fS = new FileStream(dir1 + "temp.ful", FileMode.CreateNew, FileAccess.ReadWrite);
 
                 //setup flash recordset
                 DataFile[] dFile = new DataFile[maxNoWavFiles ];
@@ -112,6 +113,7 @@ namespace TorlaTec
                     FileStream fStream = new FileStream(dir + currentWav, FileMode.Open, FileAccess.Read);
                     byte[] inFileBuf = new byte[fStream.Length];
                     fStream.Read(inFileBuf, 0, (int)fStream.Length);
+                    fStream.Close();
 
                     fS.Seek(FilePos, SeekOrigin.Begin);
                     fS.Write(inFileBuf, 0, inFileBuf.Count());
@@ -169,6 +171,14 @@ namespace TorlaTec
             }
             catch
             {
+            }
+            finally
+            {
+                // Closed on every path, so a failed build leaves no locked temp file.
+                if (fS != null)
+                {
+                    fS.Close();
+                }
             }
 
             // Any exception during the build leaves the result false.

@@ -165,8 +165,8 @@ namespace TorlaTec
         public DFUInterface()
          {
              // Captured here so timer callbacks can post status events back to the creating
-             // thread; this is null if the constructor runs on a thread without a context.
-             m_DfuSyncContext = SynchronizationContext.Current;
+             // thread; a thread without a context gets the default one, which posts to the pool.
+             m_DfuSyncContext = SynchronizationContext.Current ?? new SynchronizationContext();
              m_ProductName = "";
              m_VendorId = 0;
              m_ProductId = 0;
@@ -214,6 +214,7 @@ namespace TorlaTec
                     m_VendorId = ven;
                     m_ProductId = pid;
                     m_Connected = enConnectionState.enAttached;
+                    fRc = true;
 
                     // The event is raised while m_sysLock is held, so handlers that call back into
                     // this class on another thread will block.
@@ -235,7 +236,7 @@ namespace TorlaTec
             }
 
 
-            // Always returns false; callers find out the result through the connection event.
+            // Returns true when a device was found; the connection event tells the same.
             return fRc;
         }
 
@@ -269,9 +270,12 @@ namespace TorlaTec
         //event sent to synch context
         private void SendEventContext(Object v)
         {
-            // EventSounderStatus is not checked for null again here, so removing the last handler
-            // after a post is queued makes this throw.
-            EventSounderStatus(this, (StateEventArgs)v);
+            // The last handler may have been removed after the post was queued.
+            EventHandler<StateEventArgs> handler = EventSounderStatus;
+            if (handler != null)
+            {
+                handler(this, (StateEventArgs)v);
+            }
         }
 
 
@@ -347,10 +351,10 @@ namespace TorlaTec
         {
             bool fRc = false;
 
-            // Always returns false whether or not an abort was sent.
+            // Returns true when the abort was sent to an attached device and the library took it.
             if (m_Connected == enConnectionState.enAttached)
             {
-                dfuAbort();
+                fRc = dfuAbort() > 0 ? true : false;
             }
             return fRc;
         }
@@ -362,7 +366,7 @@ namespace TorlaTec
 
             if (m_Connected == enConnectionState.enAttached)
             {
-                dfuDetach();
+                fRc = dfuDetach() > 0 ? true : false;
                 // Marks the device disconnected locally without waiting for confirmation from the
                 // library.
                 m_Connected = enConnectionState.enDisconnected;

@@ -501,9 +501,8 @@ namespace TorlaTec
             {
             if ((dataGridViewSequenceBuilder.SelectedRows.Count == 0) && (dataGridViewSequenceBuilder.SelectedCells.Count > 0))
                 {
-                // Only the first selected cell's row is tested, so a selection that includes row
-                // 32 but starts elsewhere is not blocked.
-                if ((Customer == "Ixdalin") && ((dataGridViewSequenceBuilder.SelectedCells[0].RowIndex == 31)))
+                // Any selected cell in row 32 blocks the whole deletion.
+                if ((Customer == "Ixdalin") && (dataGridViewSequenceBuilder.SelectedCells.Cast<DataGridViewCell>().Any(c => c.RowIndex == 31)))
                     {
                     MessageBox.Show(this, "Cannot Delete Segments in Row 32", "Protected Sequence",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -820,6 +819,7 @@ namespace TorlaTec
                             {
                             formProgramProgress secondForm = new formProgramProgress(ref dfu);
                             secondForm.ShowDialog();
+                            secondForm.Dispose();
                             }
                         else
                             {

@@ -273,6 +273,7 @@ namespace TorlaTec
                 dfu.Upgrade(dfuFile, 1);
                 form2.ShowDialog();
             }
+            form2.Dispose();
         }
 
         /************************************************ general events ***************************************/

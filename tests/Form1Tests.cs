@@ -227,6 +227,12 @@ namespace TorlaTec.Tests
                 Assert.True(app.Dialogs.Saw("Protected Sequence: Cannot Edit Segments in Row 32"));
                 Assert.Equal("B", builder.Rows[31].Cells["SegB"].Value);
                 Assert.Equal(32, builder.Rows.Count);
+                // a selection of cells that reaches row 32 blanks none of them
+                builder.Rows[31].Cells["SegA"].Selected = true;
+                builder.Rows[0].Cells["SegA"].Selected = true;
+                app.Click("deleteCellToolStripMenuItem_Click");
+                Assert.True(app.Dialogs.Saw("Protected Sequence: Cannot Delete Segments in Row 32"));
+                Assert.Equal(new object[] { "M0004", "M0029" }, new[] { 0, 31 }.Select(r => builder.Rows[r].Cells["SegA"].Value));
                 Assert.Empty(app.Errors);
             }
         }

@@ -156,6 +156,16 @@ namespace TorlaTec.Tests
             {
                 dfu.CloseDFUInterface();
             }
+
+            // made on a thread without a context, it still reports its status
+            DFUInterface pooled = null;
+            Thread maker = new Thread(() => pooled = new DFUInterface());
+            maker.Start();
+            maker.Join();
+            ManualResetEvent reported = new ManualResetEvent(false);
+            pooled.EventSounderStatus += (s, e) => reported.Set();
+            Assert.True(reported.WaitOne(5000));
+            pooled.CloseDFUInterface();
         }
 
         [Fact]
