@@ -37,12 +37,12 @@ namespace TorlaTec
             this.sounder_Type_TableTableAdapter = new Sounder_Type_TableTableAdapter();
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
-            this.selectSounderToolStripMenuItem = new ToolStripMenuItem();
+            this.updateDatabaseToolStripMenuItem = new ToolStripMenuItem();
             this.updateProgramToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripSeparator3 = new ToolStripSeparator();
-            this.exitToolStripMenuItem1 = new ToolStripMenuItem();
-            this.ToolsToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
+            this.ToolsToolStripMenuItem = new ToolStripMenuItem();
+            this.selectSounderToolStripMenuItem = new ToolStripMenuItem();
             this.aboutToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripTextBox1 = new ToolStripTextBox();
             this.contextMenuStripMessages = new ContextMenuStrip(this.components);
@@ -212,22 +212,22 @@ namespace TorlaTec
             this.toolStripTextBox1});
             this.menuStrip1.Name = "menuStrip1";
             this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.selectSounderToolStripMenuItem,
+            this.updateDatabaseToolStripMenuItem,
             this.updateProgramToolStripMenuItem,
             this.toolStripSeparator3,
-            this.exitToolStripMenuItem1});
+            this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Text = "&File";
-            this.selectSounderToolStripMenuItem.Text = "Update Database";
-            this.selectSounderToolStripMenuItem.Click += new EventHandler(this.selectSounderToolStripMenuItem_Click);
+            this.updateDatabaseToolStripMenuItem.Text = "Update Database";
+            this.updateDatabaseToolStripMenuItem.Click += new EventHandler(this.updateDatabaseToolStripMenuItem_Click);
             this.updateProgramToolStripMenuItem.Text = "Update Program";
             this.updateProgramToolStripMenuItem.Click += new EventHandler(this.updateProgramToolStripMenuItem_Click);
-            this.exitToolStripMenuItem1.Text = "E&xit";
-            this.exitToolStripMenuItem1.Click += new EventHandler(this.exitToolStripMenuItem1_Click);
+            this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
             this.ToolsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.exitToolStripMenuItem});
+            this.selectSounderToolStripMenuItem});
             this.ToolsToolStripMenuItem.Text = "&Tools";
-            this.exitToolStripMenuItem.Text = "Select Sounder";
-            this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click_1);
+            this.selectSounderToolStripMenuItem.Text = "Select Sounder";
+            this.selectSounderToolStripMenuItem.Click += new EventHandler(this.selectSounderToolStripMenuItem_Click);
             this.aboutToolStripMenuItem.Text = "&About";
             this.aboutToolStripMenuItem.Click += new EventHandler(this.aboutToolStripMenuItem_Click);
             this.toolStripTextBox1.ReadOnly = true;

@@ -337,7 +337,7 @@ namespace TorlaTec
                 }
 			} // end of functon
 
-        private void exitToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void selectSounderToolStripMenuItem_Click(object sender, EventArgs e)
             {
             SelectSounder();
             }
@@ -364,7 +364,7 @@ namespace TorlaTec
             toolStripTextBox1.Text = SounderType;
             }
 
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
             {
             Application.Exit();
             }

@@ -581,7 +581,7 @@ namespace TorlaTec
             }
         }
 
-        private void selectSounderToolStripMenuItem_Click(object sender, EventArgs e)
+        private void updateDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Exits the process straight away, without normal form closing, so the update setup
             // can replace the database.

@@ -71,11 +71,11 @@ namespace TorlaTec
         private DataGridView dataGridViewSequenceBuilder;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
-        private ToolStripMenuItem exitToolStripMenuItem;
-        private ToolStripMenuItem ToolsToolStripMenuItem;
         private ToolStripMenuItem selectSounderToolStripMenuItem;
+        private ToolStripMenuItem ToolsToolStripMenuItem;
+        private ToolStripMenuItem updateDatabaseToolStripMenuItem;
         private ToolStripTextBox toolStripTextBox1;
-        private ToolStripMenuItem exitToolStripMenuItem1;
+        private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem updateProgramToolStripMenuItem;
         private ContextMenuStrip contextMenuStrip2;
         private ToolStripMenuItem DeleteSequencetoolStripMenuItem;

@@ -46,7 +46,7 @@ namespace TorlaTec.Tests
             using (App app = new App("Syleza"))
             {
                 app.Dialogs.SounderIndex = 1;
-                app.Click("exitToolStripMenuItem_Click_1");
+                app.Click("selectSounderToolStripMenuItem_Click");
 
                 Assert.Equal(2, app.Form.SounderID);
                 Assert.Equal("Syleza Ceiling", app.Get<ToolStripTextBox>("toolStripTextBox1").Text);
