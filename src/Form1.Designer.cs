@@ -44,33 +44,33 @@ namespace TorlaTec
             this.ToolsToolStripMenuItem = new ToolStripMenuItem();
             this.selectSounderToolStripMenuItem = new ToolStripMenuItem();
             this.aboutToolStripMenuItem = new ToolStripMenuItem();
-            this.toolStripTextBox1 = new ToolStripTextBox();
+            this.toolStripTextBoxSounderType = new ToolStripTextBox();
             this.contextMenuStripMessages = new ContextMenuStrip(this.components);
             this.toolStripMenuItemPlayMessage = new ToolStripMenuItem();
             this.contextMenuStripTones = new ContextMenuStrip(this.components);
-            this.toolStripMenuItemTones = new ToolStripMenuItem();
+            this.toolStripMenuItemPlayTone = new ToolStripMenuItem();
             this.contextMenuStripProgramSets = new ContextMenuStrip(this.components);
             this.toolStripMenuItemOpenProgramSet = new ToolStripMenuItem();
             this.contextMenuStripProgramSet = new ContextMenuStrip(this.components);
-            this.toolStripMenuItemPlaySelection = new ToolStripMenuItem();
+            this.toolStripMenuItemPlaySelectedSet = new ToolStripMenuItem();
             this.toolStripSeparator4 = new ToolStripSeparator();
             this.toolStripMenuItemProgramSounder = new ToolStripMenuItem();
             this.toolStripSeparator6 = new ToolStripSeparator();
             this.toolStripMenuItemSaveDFU = new ToolStripMenuItem();
-            this.contextMenuStrip2 = new ContextMenuStrip(this.components);
+            this.contextMenuStripSequenceBuilder = new ContextMenuStrip(this.components);
             this.AddSequencetoolStripMenuItem = new ToolStripMenuItem();
             this.DeleteSequencetoolStripMenuItem = new ToolStripMenuItem();
             this.deleteCellToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripSeparator1 = new ToolStripSeparator();
-            this.toolStripMenuItemPlaySelection2 = new ToolStripMenuItem();
+            this.toolStripMenuItemPlaySequenceBuilder = new ToolStripMenuItem();
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.toolStripMenuItemSaveProgramSet = new ToolStripMenuItem();
             this.contextMenuStripSounder = new ContextMenuStrip(this.components);
             this.readSounder = new ToolStripMenuItem();
             this.toolStripSeparator5 = new ToolStripSeparator();
-            this.toolStripMenuItemPlaySelection3 = new ToolStripMenuItem();
+            this.toolStripMenuItemPlaySounder = new ToolStripMenuItem();
             this.groupBox1 = new GroupBox();
-            this.tabControl2 = new TabControl();
+            this.tabControlSearch = new TabControl();
             this.tabPageSearchTones = new TabPage();
             this.dataGridViewTones = new DataGridView();
             this.TonesMessage = new DataGridViewTextBoxColumn();
@@ -107,7 +107,7 @@ namespace TorlaTec
             this.textBoxSegment = new TextBox();
             this.dataGridViewProgramSet = new DataGridView();
             this.fileNameDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            this.textBox1 = new TextBox();
+            this.textBoxSounderStatus = new TextBox();
             this.pictureBox1 = new PictureBox();
             this.pictureBox2 = new PictureBox();
             this.pictureBox3 = new PictureBox();
@@ -209,7 +209,7 @@ namespace TorlaTec
             this.fileToolStripMenuItem,
             this.ToolsToolStripMenuItem,
             this.aboutToolStripMenuItem,
-            this.toolStripTextBox1});
+            this.toolStripTextBoxSounderType});
             this.menuStrip1.Name = "menuStrip1";
             this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
             this.updateDatabaseToolStripMenuItem,
@@ -230,8 +230,8 @@ namespace TorlaTec
             this.selectSounderToolStripMenuItem.Click += new EventHandler(this.selectSounderToolStripMenuItem_Click);
             this.aboutToolStripMenuItem.Text = "&About";
             this.aboutToolStripMenuItem.Click += new EventHandler(this.aboutToolStripMenuItem_Click);
-            this.toolStripTextBox1.ReadOnly = true;
-            this.toolStripTextBox1.TextBox.MinimumSize = new Size(200, 0);
+            this.toolStripTextBoxSounderType.ReadOnly = true;
+            this.toolStripTextBoxSounderType.TextBox.MinimumSize = new Size(200, 0);
             // 
             // context menus
             // 
@@ -240,32 +240,32 @@ namespace TorlaTec
             this.toolStripMenuItemPlayMessage.Text = "Play";
             this.toolStripMenuItemPlayMessage.Click += new EventHandler(this.toolStripMenuItemPlayMessage_Click);
             this.contextMenuStripTones.Items.AddRange(new ToolStripItem[] {
-            this.toolStripMenuItemTones});
-            this.toolStripMenuItemTones.Text = "Play";
-            this.toolStripMenuItemTones.Click += new EventHandler(this.toolStripMenuItemTones_Click);
+            this.toolStripMenuItemPlayTone});
+            this.toolStripMenuItemPlayTone.Text = "Play";
+            this.toolStripMenuItemPlayTone.Click += new EventHandler(this.toolStripMenuItemPlayTone_Click);
             this.contextMenuStripProgramSets.Items.AddRange(new ToolStripItem[] {
             this.toolStripMenuItemOpenProgramSet});
             this.toolStripMenuItemOpenProgramSet.Text = "Open";
             this.toolStripMenuItemOpenProgramSet.Click += new EventHandler(this.toolStripMenuItemOpenProgramSet_Click);
             this.contextMenuStripProgramSet.Items.AddRange(new ToolStripItem[] {
-            this.toolStripMenuItemPlaySelection,
+            this.toolStripMenuItemPlaySelectedSet,
             this.toolStripSeparator4,
             this.toolStripMenuItemProgramSounder,
             this.toolStripSeparator6,
             this.toolStripMenuItemSaveDFU});
-            this.toolStripMenuItemPlaySelection.Text = "Play Selection";
-            this.toolStripMenuItemPlaySelection.Click += new EventHandler(this.toolStripMenuItemPlaySelection_Click);
+            this.toolStripMenuItemPlaySelectedSet.Text = "Play Selection";
+            this.toolStripMenuItemPlaySelectedSet.Click += new EventHandler(this.toolStripMenuItemPlaySelectedSet_Click);
             this.toolStripMenuItemProgramSounder.Enabled = false;
             this.toolStripMenuItemProgramSounder.Text = "Program Sounder";
             this.toolStripMenuItemProgramSounder.Click += new EventHandler(this.toolStripMenuItemProgramSounder_Click);
             this.toolStripMenuItemSaveDFU.Text = "Save DFU File";
             this.toolStripMenuItemSaveDFU.Click += new EventHandler(this.toolStripMenuItemSaveDFU_Click);
-            this.contextMenuStrip2.Items.AddRange(new ToolStripItem[] {
+            this.contextMenuStripSequenceBuilder.Items.AddRange(new ToolStripItem[] {
             this.AddSequencetoolStripMenuItem,
             this.DeleteSequencetoolStripMenuItem,
             this.deleteCellToolStripMenuItem,
             this.toolStripSeparator1,
-            this.toolStripMenuItemPlaySelection2,
+            this.toolStripMenuItemPlaySequenceBuilder,
             this.toolStripSeparator2,
             this.toolStripMenuItemSaveProgramSet});
             this.AddSequencetoolStripMenuItem.Text = "Add Sequence";
@@ -274,34 +274,34 @@ namespace TorlaTec
             this.DeleteSequencetoolStripMenuItem.Click += new EventHandler(this.DeleteSequencetoolStripMenuItem_Click);
             this.deleteCellToolStripMenuItem.Text = "Delete Cell";
             this.deleteCellToolStripMenuItem.Click += new EventHandler(this.deleteCellToolStripMenuItem_Click);
-            this.toolStripMenuItemPlaySelection2.Text = "Play Selection";
-            this.toolStripMenuItemPlaySelection2.Click += new EventHandler(this.toolStripMenuItemPlaySelection2_Click);
+            this.toolStripMenuItemPlaySequenceBuilder.Text = "Play Selection";
+            this.toolStripMenuItemPlaySequenceBuilder.Click += new EventHandler(this.toolStripMenuItemPlaySequenceBuilder_Click);
             this.toolStripMenuItemSaveProgramSet.Text = "Save Program Set";
             this.toolStripMenuItemSaveProgramSet.Click += new EventHandler(this.toolStripMenuItemSaveProgramSet_Click);
             this.contextMenuStripSounder.Items.AddRange(new ToolStripItem[] {
             this.readSounder,
             this.toolStripSeparator5,
-            this.toolStripMenuItemPlaySelection3});
+            this.toolStripMenuItemPlaySounder});
             this.readSounder.Text = "Read Sounder";
             this.readSounder.Click += new EventHandler(this.readSounder_Click);
-            this.toolStripMenuItemPlaySelection3.Text = "Play Selection";
-            this.toolStripMenuItemPlaySelection3.Click += new EventHandler(this.toolStripMenuItemPlaySelection3_Click);
+            this.toolStripMenuItemPlaySounder.Text = "Play Selection";
+            this.toolStripMenuItemPlaySounder.Click += new EventHandler(this.toolStripMenuItemPlaySounder_Click);
             // 
             // groupBox1
             // 
             this.groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-            this.groupBox1.Controls.Add(this.tabControl2);
+            this.groupBox1.Controls.Add(this.tabControlSearch);
             this.groupBox1.Location = new Point(8, 32);
             this.groupBox1.Size = new Size(520, 720);
             this.groupBox1.Text = "Search";
             // 
-            // tabControl2
+            // tabControlSearch
             // 
-            this.tabControl2.Controls.Add(this.tabPageSearchTones);
-            this.tabControl2.Controls.Add(this.tabPageSearchMessages);
-            this.tabControl2.Controls.Add(this.tabPageSearchPrograms);
-            this.tabControl2.Dock = DockStyle.Fill;
-            this.tabControl2.Name = "tabControl2";
+            this.tabControlSearch.Controls.Add(this.tabPageSearchTones);
+            this.tabControlSearch.Controls.Add(this.tabPageSearchMessages);
+            this.tabControlSearch.Controls.Add(this.tabPageSearchPrograms);
+            this.tabControlSearch.Dock = DockStyle.Fill;
+            this.tabControlSearch.Name = "tabControlSearch";
             // 
             // tabPageSearchTones
             // 
@@ -522,12 +522,12 @@ namespace TorlaTec
             this.fileNameDataGridViewTextBoxColumn.HeaderText = "Program Set";
             this.fileNameDataGridViewTextBoxColumn.Name = "fileNameDataGridViewTextBoxColumn";
             // 
-            // textBox1, pictureBox1..3
+            // textBoxSounderStatus, pictureBox1..3
             // 
-            this.textBox1.Location = new Point(536, 36);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new Size(240, 20);
+            this.textBoxSounderStatus.Location = new Point(536, 36);
+            this.textBoxSounderStatus.Name = "textBoxSounderStatus";
+            this.textBoxSounderStatus.ReadOnly = true;
+            this.textBoxSounderStatus.Size = new Size(240, 20);
             this.pictureBox1.Location = new Point(790, 34);
             this.pictureBox1.Size = new Size(60, 24);
             this.pictureBox1.Visible = false;
@@ -838,7 +838,7 @@ namespace TorlaTec
             // 
             this.ClientSize = new Size(1240, 760);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.textBoxSounderStatus);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.pictureBox3);

@@ -49,7 +49,7 @@ namespace TorlaTec
             messageSort();
             // Focus moves back to the tab control so the combo box does not keep receiving
             // keystrokes or wheel changes.
-            tabControl2.Focus();
+            tabControlSearch.Focus();
             
             } // end of combo box gender event
         
@@ -74,7 +74,7 @@ namespace TorlaTec
             { // start of combo box application event
             messageApplication = comboBoxApplication.Text;
             messageSort();
-            tabControl2.Focus();
+            tabControlSearch.Focus();
             } // end of comobo box application event
 
         private void checkBoxCertification_CheckedChanged(object sender, EventArgs e)
@@ -98,7 +98,7 @@ namespace TorlaTec
             { // start of combo box certification event
             messageCertification = comboBoxCertification.Text;
             messageSort();
-            tabControl2.Focus();
+            tabControlSearch.Focus();
             } // end of comobo box certification event
 
         private void checkBoxLanguage_CheckedChanged(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace TorlaTec
             { // start of combo box language event
             messageLanguage = comboBoxLanguage.Text;
             messageSort();
-            tabControl2.Focus();
+            tabControlSearch.Focus();
             } // end of comobo box language event
 
         private void checkBoxDescription_CheckedChanged(object sender, EventArgs e)
@@ -361,7 +361,7 @@ namespace TorlaTec
                 programSort();
 
                 }
-            toolStripTextBox1.Text = SounderType;
+            toolStripTextBoxSounderType.Text = SounderType;
             }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -374,7 +374,7 @@ namespace TorlaTec
             if (e.Button == MouseButtons.Right)
                 {
                 Point pt = dataGridViewSequenceBuilder.PointToScreen(e.Location);
-                contextMenuStrip2.Show(pt);
+                contextMenuStripSequenceBuilder.Show(pt);
                 }
             }
 

@@ -81,7 +81,7 @@ namespace TorlaTec
         {
             ProjectName = comboBoxProject.Text;
             programSort();
-            tabControl2.Focus();
+            tabControlSearch.Focus();
         }
 
         /************************************* textBoxSegment_TextChanged *********************************/
@@ -210,7 +210,7 @@ namespace TorlaTec
             // Programming is only allowed when a set with rows is loaded and the status box is
             // green, and green is set only when a sounder with the right vendor and product ID is
             // attached.
-            if ((dataGridViewSelectedSet.Rows.Count > 0) && (textBox1.BackColor == Color.Green))
+            if ((dataGridViewSelectedSet.Rows.Count > 0) && (textBoxSounderStatus.BackColor == Color.Green))
             {
                 toolStripMenuItemProgramSounder.Enabled = true;
             }
@@ -293,9 +293,9 @@ namespace TorlaTec
             switch (e.state)
             {
                 case enConnectionState.enDisconnected:
-                    textBox1.Text = "No Sounder Attached";
-                    textBox1.BackColor = Color.Orange;
-                    textBox1.ForeColor = Color.Black;
+                    textBoxSounderStatus.Text = "No Sounder Attached";
+                    textBoxSounderStatus.BackColor = Color.Orange;
+                    textBoxSounderStatus.ForeColor = Color.Black;
                     toolStripMenuItemProgramSounder.Enabled = false;
                     // Sounder details are cleared on disconnect so the grid does not show data
                     // from a device that is no longer there.
@@ -306,9 +306,9 @@ namespace TorlaTec
                     // any other attached device shows red and disables programming.
                     if ((e.VendorId == CustomerVendorID) && (e.ProductId == SounderProductID))
                     {
-                        textBox1.Text = "Sounder Attached";
-                        textBox1.BackColor = Color.Green;
-                        textBox1.ForeColor = Color.White;
+                        textBoxSounderStatus.Text = "Sounder Attached";
+                        textBoxSounderStatus.BackColor = Color.Green;
+                        textBoxSounderStatus.ForeColor = Color.White;
                         // Programming also needs a loaded program set; this is the same rule as
                         // when opening a set, checked again here because the sounder may be
                         // attached after the set is opened.
@@ -323,9 +323,9 @@ namespace TorlaTec
                     }
                     else
                     {
-                        textBox1.Text = "Invalid Sounder Attached";
-                        textBox1.BackColor = Color.Red;
-                        textBox1.ForeColor = Color.White;
+                        textBoxSounderStatus.Text = "Invalid Sounder Attached";
+                        textBoxSounderStatus.BackColor = Color.Red;
+                        textBoxSounderStatus.ForeColor = Color.White;
                         toolStripMenuItemProgramSounder.Enabled = false;
                     }
                     break;

@@ -280,14 +280,14 @@ namespace TorlaTec
             PlaySound();
         }
 
-        private void toolStripMenuItemTones_Click(object sender, EventArgs e)
+        private void toolStripMenuItemPlayTone_Click(object sender, EventArgs e)
         {
             DataGridViewRow dgr = dataGridViewTones.SelectedRows[0];
             string filename = dgr.Cells["TonesWavFile"].Value.ToString();
             addWavFileToQueue(filename);
             PlaySound();
         }
-        private void toolStripMenuItemPlaySelection_Click(object sender, EventArgs e)
+        private void toolStripMenuItemPlaySelectedSet_Click(object sender, EventArgs e)
         {
             DataGridViewRow dgr;
             string filename;
@@ -320,7 +320,7 @@ namespace TorlaTec
             }
         }
 
-        private void toolStripMenuItemPlaySelection2_Click(object sender, EventArgs e)
+        private void toolStripMenuItemPlaySequenceBuilder_Click(object sender, EventArgs e)
         {
             DataGridViewRow dgr;
             string filename;
@@ -350,7 +350,7 @@ namespace TorlaTec
                 }
             }
         }
-        private void toolStripMenuItemPlaySelection3_Click(object sender, EventArgs e)
+        private void toolStripMenuItemPlaySounder_Click(object sender, EventArgs e)
         {
             DataGridViewRow dgr;
             string filename;

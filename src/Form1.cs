@@ -32,7 +32,7 @@ namespace TorlaTec
         private TorlaTec.Telririo_Main_DatabaseDataSetTableAdapters.Message_Table_QueryTableAdapter message_Table_QueryTableAdapter;
         private DataGridView dataGridViewTones;
         private GroupBox groupBox1;
-        private TabControl tabControl2;
+        private TabControl tabControlSearch;
         private TabPage tabPageSearchTones;
         private TabPage tabPageSearchMessages;
         private DataGridView dataGridViewMessages;
@@ -74,10 +74,10 @@ namespace TorlaTec
         private ToolStripMenuItem selectSounderToolStripMenuItem;
         private ToolStripMenuItem ToolsToolStripMenuItem;
         private ToolStripMenuItem updateDatabaseToolStripMenuItem;
-        private ToolStripTextBox toolStripTextBox1;
+        private ToolStripTextBox toolStripTextBoxSounderType;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem updateProgramToolStripMenuItem;
-        private ContextMenuStrip contextMenuStrip2;
+        private ContextMenuStrip contextMenuStripSequenceBuilder;
         private ToolStripMenuItem DeleteSequencetoolStripMenuItem;
         private ToolStripMenuItem AddSequencetoolStripMenuItem;
         private ToolStripMenuItem deleteCellToolStripMenuItem;
@@ -120,13 +120,13 @@ namespace TorlaTec
         private ToolStripMenuItem toolStripMenuItemPlayMessage;
         private Label label2;
         private ContextMenuStrip contextMenuStripTones;
-        private ToolStripMenuItem toolStripMenuItemTones;
+        private ToolStripMenuItem toolStripMenuItemPlayTone;
         private Panel panel1;
         private Panel panel3;
         private Panel panel2;
         private ContextMenuStrip contextMenuStripProgramSet;
-        private ToolStripMenuItem toolStripMenuItemPlaySelection;
-        private ToolStripMenuItem toolStripMenuItemPlaySelection2;
+        private ToolStripMenuItem toolStripMenuItemPlaySelectedSet;
+        private ToolStripMenuItem toolStripMenuItemPlaySequenceBuilder;
         private ToolStripSeparator toolStripSeparator1;
         private DataGridViewTextBoxColumn fileNameDataGridViewTextBoxColumn3;
         private DataGridViewTextBoxColumn SegmentA;
@@ -168,7 +168,7 @@ namespace TorlaTec
         private ToolStripSeparator toolStripSeparator3;
         private BindingSource CustomerTablebindingSource;
         private TorlaTec.Telririo_Main_DatabaseDataSetTableAdapters.Customer_TableTableAdapter Customer_TableTableAdapter;
-        private TextBox textBox1;
+        private TextBox textBoxSounderStatus;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem toolStripMenuItemSaveProgramSet;
         private ToolStripSeparator toolStripSeparator4;
@@ -202,7 +202,7 @@ namespace TorlaTec
         private ContextMenuStrip contextMenuStripSounder;
         private ToolStripMenuItem readSounder;
         private ToolStripSeparator toolStripSeparator5;
-        private ToolStripMenuItem toolStripMenuItemPlaySelection3;
+        private ToolStripMenuItem toolStripMenuItemPlaySounder;
         private DataGridViewTextBoxColumn SegA;
         private DataGridViewTextBoxColumn SegADescription;
         private DataGridViewTextBoxColumn SegAIndex;

@@ -49,7 +49,7 @@ namespace TorlaTec.Tests
                 app.Click("selectSounderToolStripMenuItem_Click");
 
                 Assert.Equal(2, app.Form.SounderID);
-                Assert.Equal("Syleza Ceiling", app.Get<ToolStripTextBox>("toolStripTextBox1").Text);
+                Assert.Equal("Syleza Ceiling", app.Get<ToolStripTextBox>("toolStripTextBoxSounderType").Text);
                 Assert.Equal(4, app.Form.SounderMaxMessages);
                 Assert.Equal(0x0202, app.Form.SounderProductID);
                 Assert.Empty(app.Errors);

@@ -58,7 +58,7 @@ namespace TorlaTec.Tests
         {
             using (App app = new App("Syleza"))
             {
-                app.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                app.Get<TabControl>("tabControlSearch").SelectedIndex = 1;
                 DataGridView messages = app.Get<DataGridView>("dataGridViewMessages");
                 const string all = "M0001,M0002,M0003,M0004,M0005,M0006";
                 Assert.Equal(all, Values(messages, "MessageMessage"));
@@ -107,7 +107,7 @@ namespace TorlaTec.Tests
                 app.Sample.Execute("INSERT INTO [Sequence Table] VALUES (99, 14, 1, 1, 1)");
                 app.Sample.Execute("INSERT INTO [Program Set XRef] VALUES (99, 9, 99)");
                 app.Show();
-                app.Get<TabControl>("tabControl2").SelectedIndex = 2;
+                app.Get<TabControl>("tabControlSearch").SelectedIndex = 2;
                 DataGridView sets = app.Get<DataGridView>("dataGridViewProgramSet");
                 const string both = "Syleza Wall Airport,Syleza Wall Standard";
                 Assert.Equal(both, Values(sets, "fileNameDataGridViewTextBoxColumn"));
@@ -149,19 +149,19 @@ namespace TorlaTec.Tests
                     new[] { "A", "B", "C", "D" }.Select(s => set.Rows[0].Cells["Segment" + s].Style.BackColor));
                 Assert.Equal(new object[] { 2, "SW_T01.wav", "Slow Whoop" },
                     new[] { "Index", "WavFile", "Description" }.Select(s => set.Rows[0].Cells["SegmentA" + s].Value));
-                Assert.Equal("No Sounder Attached", app.Get<TextBox>("textBox1").Text);
+                Assert.Equal("No Sounder Attached", app.Get<TextBox>("textBoxSounderStatus").Text);
                 Assert.False(program.Enabled);
 
                 try
                 {
                     Sounder("2B4C", "0202");
                     app.Get<DFUInterface>("dfu").GetDevice();
-                    Assert.Equal("Invalid Sounder Attached", app.Get<TextBox>("textBox1").Text);
+                    Assert.Equal("Invalid Sounder Attached", app.Get<TextBox>("textBoxSounderStatus").Text);
                     Open(app, "Syleza Wall Standard");
                     Assert.False(program.Enabled);
                     Sounder("2B4C", "0201");
                     app.Get<DFUInterface>("dfu").GetDevice();
-                    Assert.Equal("Sounder Attached", app.Get<TextBox>("textBox1").Text);
+                    Assert.Equal("Sounder Attached", app.Get<TextBox>("textBoxSounderStatus").Text);
                     Open(app, "Syleza Wall Standard");
                     Assert.True(program.Enabled);
                 }
@@ -205,7 +205,7 @@ namespace TorlaTec.Tests
             using (App app = new App("Ixdalin"))
             {
                 DataGridView builder = app.Get<DataGridView>("dataGridViewSequenceBuilder");
-                app.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                app.Get<TabControl>("tabControlSearch").SelectedIndex = 1;
                 DataGridView messages = app.Get<DataGridView>("dataGridViewMessages");
                 DataGridViewCell longMessage = messages.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["MessageMessage"].Value == "M0004").Cells["MessageMessage"];
                 Assert.Equal(Color.LightGray, builder.Rows[31].Cells["SegA"].Style.BackColor);
@@ -259,7 +259,7 @@ namespace TorlaTec.Tests
                 Assert.Equal(before + 32, app.Sample.Scalar(sequences));
                 Assert.False(app.Dialogs.Saw("Playlength Error"));
 
-                app.Get<TabControl>("tabControl2").SelectedIndex = 1;
+                app.Get<TabControl>("tabControlSearch").SelectedIndex = 1;
                 DataGridView messages = app.Get<DataGridView>("dataGridViewMessages");
                 Drop(app, messages.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["MessageMessage"].Value == "M0029").Cells["MessageMessage"], 1, "SegA");
                 app.Click("toolStripMenuItemSaveProgramSet_Click");

@@ -176,8 +176,8 @@ namespace TorlaTec.Tests
                 string flash = app.Sample.Folder + "/flash.bin", dfuPath = app.Sample.DfuPath;
                 Sounder("2B4C", "0201", flash);
                 app.Show();
-                Assert.Equal("Sounder Attached", app.Get<TextBox>("textBox1").Text);
-                Assert.Equal(Color.Green, app.Get<TextBox>("textBox1").BackColor);
+                Assert.Equal("Sounder Attached", app.Get<TextBox>("textBoxSounderStatus").Text);
+                Assert.Equal(Color.Green, app.Get<TextBox>("textBoxSounderStatus").BackColor);
                 Open(app, "Syleza Wall Standard");
                 Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItemProgramSounder").Enabled);
                 // the progress dialog closes itself when the sounder reports Verify Pass
@@ -253,7 +253,7 @@ namespace TorlaTec.Tests
             Sounder(vendor, product);
             using (App app = new App("Syleza"))
             {
-                TextBox box = app.Get<TextBox>("textBox1");
+                TextBox box = app.Get<TextBox>("textBoxSounderStatus");
                 Assert.Equal(status, box.Text);
                 Assert.Equal(vendor == null ? Color.Orange : Color.Red, box.BackColor);
                 Open(app, "Syleza Wall Standard");
