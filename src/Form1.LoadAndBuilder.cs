@@ -280,12 +280,12 @@ namespace TorlaTec
             sounder_Type_TableTableAdapter.Fill(telririo_Main_DatabaseDataSet.Sounder_Type_Table, Customer);
 
             WavFilePath = Properties.Settings.Default.Wav_File_Path;
-            // Customer names not listed here leave sequnceTimeMax at its initial value.
+            // Customer names not listed here leave sequenceTimeMax at its initial value.
             switch (Customer)
                 { // start of switch Customer
                 case "Ixdalin":
                     //set the max time to play the total message list to 29 seconds
-                    sequnceTimeMax = new TimeSpan(0, 0, 29);
+                    sequenceTimeMax = new TimeSpan(0, 0, 29);
                     //change the tab1 label to orange
                     pictureBox3.Visible = true;
                     // This warning appears only for the 29-second customer, and that customer
@@ -297,7 +297,7 @@ namespace TorlaTec
                     break;
                     //set the max time to play the total message list to 2 minutes 8 seconds
                 case "Syleza":
-                    sequnceTimeMax = new TimeSpan(0, 2, 8);
+                    sequenceTimeMax = new TimeSpan(0, 2, 8);
                     //change the tab1 label to orange
                     pictureBox1.Visible = true;
                     //change the tab2 label to black, while indicate Ixdalin only message are included in the Full_130 program set
@@ -325,7 +325,7 @@ namespace TorlaTec
 			// get a handle to the USB DFU device
 			dfu.GetDevice();
 
-            // The grid must be filled after the DFU handlers are attached and after sequnceTimeMax
+            // The grid must be filled after the DFU handlers are attached and after sequenceTimeMax
             // is set, because both loaders recalculate play time and warnings.
             if (Customer == "Ixdalin")
                 {
@@ -547,7 +547,7 @@ namespace TorlaTec
 
         /// <summary>
         /// Sums the four segment lengths of every row into the PlayLength column and colours any
-        /// row over sequnceTimeMax. For the 29-second customer it also flags single segments over
+        /// row over sequenceTimeMax. For the 29-second customer it also flags single segments over
         /// 11 seconds. It returns true if any warning remains set.
         /// </summary>
         private bool dataGridViewCalculateSequencePlayLength()
@@ -556,7 +556,7 @@ namespace TorlaTec
             TimeSpan sumTime;
             TimeSpan tempSpan;
             TimeSpan longMessageTime = new TimeSpan(0, 0, 11);  //set the max time for a message at 11 seconds
-            // totalSequenceTime is not read below. The per-row limit comes from sequnceTimeMax,
+            // totalSequenceTime is not read below. The per-row limit comes from sequenceTimeMax,
             // which is set per customer in Form1_Load.
             TimeSpan totalSequenceTime = new TimeSpan(0, 0, 30);  //set the total sequence time at 30 seconds
             Boolean warningMessage = false; ;
@@ -637,7 +637,7 @@ namespace TorlaTec
                     row.Cells["PlayLength"].Value = sumTime.ToString();
                     // if the total play time is to long then display a warning, determined by the customer
                     // 3 exceptions of test tone on a ixdalin machine, special case
-                    if (sumTime.CompareTo(sequnceTimeMax) > 0 && 
+                    if (sumTime.CompareTo(sequenceTimeMax) > 0 && 
                         !((Customer == "Ixdalin") &&
                         (row.Cells["SegA"].Value.ToString()[0] == 'M') &&
                         (row.Cells["SegB"].Value.ToString() == "B") &&
@@ -705,7 +705,7 @@ namespace TorlaTec
             {
             List<int> calculatedMessages = new List<int>(); //this is a place holder for messages used, in order to convert the message ID to the new software ID
             List<String> wavFileList = new List<String>(); //this is a place holder for wav files
-            List<int> messageIDList = new List<int>(); //clean message ID list from seq builder
+            List<int> messageIDList = new List<int>(); //clean message ID list from the selected set
             String[] storageArray = new String[] { "SegmentA", "SegmentB", "SegmentC", "SegmentD" };
             String binaryString = "";
             Boolean noErrors = true;
@@ -717,7 +717,7 @@ namespace TorlaTec
 
             // The sounder grid is cleared even when the method later returns false.
             dataGridViewSounder.Rows.Clear();
-            foreach (DataGridViewRow seqBuilderRow in dataGridViewSelectedSet.Rows)
+            foreach (DataGridViewRow selectedSetRow in dataGridViewSelectedSet.Rows)
                 {
  
                 foreach (String columnName in storageArray)
@@ -725,16 +725,16 @@ namespace TorlaTec
                     int tempMessageID; // need this int for lambda expression
 
                     //read the datagrid by clean cell values, clean cell values have no object type issues
-                    String tempMessageA = seqBuilderRow.Cells[columnName].Value.ToString();
-                    tempMessageID = (int)seqBuilderRow.Cells[columnName + "Index"].Value;
-                    String tempWavFile = seqBuilderRow.Cells[columnName + "WavFile"].Value.ToString();
+                    String tempMessage = selectedSetRow.Cells[columnName].Value.ToString();
+                    tempMessageID = (int)selectedSetRow.Cells[columnName + "Index"].Value;
+                    String tempWavFile = selectedSetRow.Cells[columnName + "WavFile"].Value.ToString();
 
                     // Every segment's index is recorded, including blanks (index 1) and tones, so
                     // the ID list keeps four entries per row in grid order.
                     messageIDList.Add(tempMessageID);
                     //code to create the message/wav file list - bypass tone M - 5
-                    if ((tempMessageA != "") && 
-                        (tempMessageA[0] == 'M') && 
+                    if ((tempMessage != "") && 
+                        (tempMessage[0] == 'M') && 
                         (!calculatedMessages.Contains(tempMessageID)))
                         {
                         calculatedMessages.Add(tempMessageID);
@@ -750,7 +750,7 @@ namespace TorlaTec
 
                     // This reads the first character of the segment code. An empty code would
                     // throw here, because the earlier empty check only guards the wav-list branch.
-                    switch (tempMessageA[0])
+                    switch (tempMessage[0])
                         {
                         case 'M':
                             //look up the message by ID but look at the wav file index content, now it goes through an index
@@ -763,7 +763,7 @@ namespace TorlaTec
                             binaryString += "M" + (messageIDIndex).ToString("00");
                             break;
                         case 'T':
-                            binaryString += tempMessageA;
+                            binaryString += tempMessage;
                             break;
                         default:
                             binaryString += "BBB";

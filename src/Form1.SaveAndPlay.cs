@@ -29,7 +29,7 @@ namespace TorlaTec
                 {
                     if (dataGridViewSequenceBuilder.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor == Color.Red)
                     {
-                        tooltip = "Warning\r\nPlay Length exceeds " + sequnceTimeMax.ToString();
+                        tooltip = "Warning\r\nPlay Length exceeds " + sequenceTimeMax.ToString();
                     }
                 }
                 else
@@ -78,7 +78,7 @@ namespace TorlaTec
         private void toolStripMenuItemSaveProgramSet_Click(object sender, EventArgs e)
         {
             DataRow fr;
-            int sequnceIndex;
+            int sequenceIndex;
             if (!sequenceBuilderErrorCheck())
                 return;
             formSaveProgramSet formsaveprogramset = new formSaveProgramSet(SounderID);
@@ -97,7 +97,7 @@ namespace TorlaTec
                     {
                         fr = (DataRow)row;
                         DataRow fRowA = telririo_Main_DatabaseDataSet.Sequence_Table.Rows.Find((int)fr["Sequence ID"]);
-                        sequnceIndex = (int)fRowA["ID"];
+                        sequenceIndex = (int)fRowA["ID"];
 
                         sequence_TableTableAdapter.Delete((int)fRowA["ID"], (int)fRowA["Segment A"], (int)fRowA["Segment B"], (int)fRowA["Segment C"], (int)fRowA["Segment D"]);
                         sequence_TableTableAdapter.Update(telririo_Main_DatabaseDataSet.Sequence_Table);
@@ -114,8 +114,8 @@ namespace TorlaTec
                     sequence_TableTableAdapter.Update(telririo_Main_DatabaseDataSet.Sequence_Table);
                     sequence_TableTableAdapter.Fill(telririo_Main_DatabaseDataSet.Sequence_Table);
                     fr = telririo_Main_DatabaseDataSet.Sequence_Table.Rows[telririo_Main_DatabaseDataSet.Sequence_Table.Count - 1];
-                    sequnceIndex = Convert.ToInt32(fr["ID"]);
-                    telririo_Main_DatabaseDataSet.Program_Set_XRef.AddProgram_Set_XRefRow(formsaveprogramset.ProgramSetID, sequnceIndex);
+                    sequenceIndex = Convert.ToInt32(fr["ID"]);
+                    telririo_Main_DatabaseDataSet.Program_Set_XRef.AddProgram_Set_XRefRow(formsaveprogramset.ProgramSetID, sequenceIndex);
                     program_Set_XRefTableAdapter.Update(telririo_Main_DatabaseDataSet.Program_Set_XRef);
                 }
                 dataGridViewSequenceBuilder.Rows.Clear();
@@ -207,7 +207,7 @@ namespace TorlaTec
         /// Rows are walked from the last index down, so removing a row does not shift the indices
         /// still to be visited. Row numbers are then rebuilt by addRowIndex.
         /// </summary>
-        private void sequenceBuilerRemvoveBlankRows()
+        private void sequenceBuilderRemoveBlankRows()
         {
             int rows = dataGridViewSequenceBuilder.Rows.Count;
             for (int j = rows - 1; j >= 0; j--)
@@ -249,7 +249,7 @@ namespace TorlaTec
             {
                 if (MessageBox.Show(this, "About to Remove Blank Sequences and Segments", "Removing Blanks", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
                 {
-                    sequenceBuilerRemvoveBlankRows();
+                    sequenceBuilderRemoveBlankRows();
                     sequenceBuilderShuffleLeft();
                     if (dataGridViewSequenceBuilder.RowCount <= 0)
                     {
@@ -429,18 +429,18 @@ namespace TorlaTec
 
         private void displaySounderFile()
         {
-            FileStream fileSteam;
+            FileStream fileStream;
             FileInfo fi;
             DataRow fr;
             bool error = false;
 
             fi = new FileInfo(Properties.Settings.Default.DFU_File_Path + "sounder.ful");
-            fileSteam = new FileStream(Properties.Settings.Default.DFU_File_Path + "sounder.ful", FileMode.Open, FileAccess.Read);
-            BinaryReader br = new BinaryReader(fileSteam);
+            fileStream = new FileStream(Properties.Settings.Default.DFU_File_Path + "sounder.ful", FileMode.Open, FileAccess.Read);
+            BinaryReader br = new BinaryReader(fileStream);
             // The sounder file holds up to 32 sequence records starting at offset 0x700, each four
             // Int16 message IDs (segments A to D). A first ID of zero marks the end of the list,
             // so the loop stops early there.
-            fileSteam.Seek(0x700, SeekOrigin.Begin);
+            fileStream.Seek(0x700, SeekOrigin.Begin);
             dataGridViewSounder.Rows.Clear();
             for (int i = 0; i < 32; i++)
             {
@@ -465,7 +465,7 @@ namespace TorlaTec
                 fr = telririo_Main_DatabaseDataSet.Message_Table.Rows.Find(br.ReadInt16());
                 if (loadSounderSegment(i, fr, "SSD")) error = true;
             }
-            fileSteam.Close();
+            fileStream.Close();
             addRowIndex(dataGridViewSounder);
             // Any unknown ID means the sounder was not programmed from this database, so the whole
             // grid is cleared after the message rather than showing a partial set.

@@ -18,7 +18,7 @@ namespace TorlaTec
 
         public static int ProgramSetID;
 
-        public TimeSpan sequnceTimeMax;
+        public TimeSpan sequenceTimeMax;
 
         public String WavFilePath;
 

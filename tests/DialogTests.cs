@@ -32,7 +32,7 @@ namespace TorlaTec.Tests
 
                 Assert.True(app.Dialogs.Saw("Invalid Password - Try Again"));
                 Assert.Equal("Ixdalin", app.Get<string>("Customer"));
-                Assert.Equal(TimeSpan.FromSeconds(29), app.Form.sequnceTimeMax);
+                Assert.Equal(TimeSpan.FromSeconds(29), app.Form.sequenceTimeMax);
                 DataGridView builder = app.Get<DataGridView>("dataGridViewSequenceBuilder");
                 Assert.Equal(32, builder.Rows.Count);
                 Assert.Equal("M0029", builder.Rows[31].Cells["SegA"].Value);
