@@ -28,7 +28,6 @@ namespace TorlaTec
             m_SounderFile.uFormatId = 0x7E7E;
 
             //File Version
-            Version ver = new Version();
             m_SounderFile.uVersion = 0x00000001;
 
 
@@ -45,8 +44,7 @@ namespace TorlaTec
 
             //uDate - Time
             System.DateTime refDate = new System.DateTime(1900, 1, 1);
-            System.DateTime foo = DateTime.Now;
-            long elapsedTicks = foo.Ticks - refDate.Ticks;
+            long elapsedTicks = DateTime.Now.Ticks - refDate.Ticks;
 
             // Tick count since 1900-01-01 in 100 ns units; the cast keeps only the low 32 bits.
             m_SounderFile.uDate = (UInt32)elapsedTicks;

@@ -188,7 +188,7 @@ namespace TorlaTec
         {
             dfuAbort();
             // Stops further callbacks before the timer is disposed.
-            m_Timer.Change(-1, 1000);
+            m_Timer.Change(Timeout.Infinite, 1000);
             m_Timer.Dispose();
             m_Connected = enConnectionState.enDisconnected;
         }
@@ -218,7 +218,7 @@ namespace TorlaTec
 
                     // The event is raised while m_sysLock is held, so handlers that call back into
                     // this class on another thread will block.
-                    e = new ConectionEventArgs(enConnectionState.enAttached, (int)m_VendorId, (int)m_ProductId, m_ProductName);
+                    e = new ConectionEventArgs(enConnectionState.enAttached, m_VendorId, m_ProductId, m_ProductName);
                     if (EventSounderConnectionState != null)
                     {
                         EventSounderConnectionState(this, e);
@@ -251,7 +251,6 @@ namespace TorlaTec
 
             lock (m_sysLock)
             {
-                 op = 0;
                 dfuGetContext(ref m_Context);
                 dfuGetOperation(ref op);
                 if (EventSounderStatus != null)
@@ -378,24 +377,20 @@ namespace TorlaTec
         //Operation string
         public string GetOperationString()
         {
-            enOperation op;
             lock (m_sysLock)
             {
                 // Uses the cached context from the last poll, not a fresh query.
-                op = (enOperation)m_Context.Operation;
-                return strOperation[(int)op];
+                return strOperation[m_Context.Operation];
             }
         }
 
         //Percent
         public string GetOperationPercent()
         {
-            string op;
             lock (m_sysLock)
             {
                 // Zero-padded to three digits, for example 7 becomes "007".
-                op = m_Context.Percent.ToString("D3");
-                return op;
+                return m_Context.Percent.ToString("D3");
             }
         }
 

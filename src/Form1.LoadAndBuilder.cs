@@ -556,9 +556,6 @@ namespace TorlaTec
             TimeSpan sumTime;
             TimeSpan tempSpan;
             TimeSpan longMessageTime = new TimeSpan(0, 0, 11);  //set the max time for a message at 11 seconds
-            // totalSequenceTime is not read below. The per-row limit comes from sequenceTimeMax,
-            // which is set per customer in Form1_Load.
-            TimeSpan totalSequenceTime = new TimeSpan(0, 0, 30);  //set the total sequence time at 30 seconds
             Boolean warningMessage = false; ;
 
 

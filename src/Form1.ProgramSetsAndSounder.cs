@@ -154,18 +154,12 @@ namespace TorlaTec
         /****************************************************************************************************/
         private void programSort()
         {
-            
-            string customer = Customer;              // customer
-            string segment = Segment;                // numeric task assignment
-            string project = ProjectName;            // project name
-            string sounderType = SounderType;        // sounder type
-            
             // FillBy1 takes the four filters repeated in four differently ordered groups, so each
             // argument position must match the query's parameter order; swapping two strings of
             // the same type compiles but filters on the wrong column.
             program_Set_Table_QueryTableAdapter.FillBy1(telririo_Main_DatabaseDataSet.Program_Set_Table_Query,
-                customer, segment, project, sounderType, customer, project, sounderType,
-                segment, customer, project, sounderType, segment, customer, project, sounderType, segment);
+                Customer, Segment, ProjectName, SounderType, Customer, ProjectName, SounderType,
+                Segment, Customer, ProjectName, SounderType, Segment, Customer, ProjectName, SounderType, Segment);
         }
 
         /************************************ toolStripMenuItemOpenProgramSet_Click ***********************************/
@@ -255,7 +249,6 @@ namespace TorlaTec
         {
             if (dfu != null)
             {
-                string sTempPath = Settings.Default.DFU_File_Path;
                 dfu.ReadDevice(readFile, 1, 1, 1);
             }
         }

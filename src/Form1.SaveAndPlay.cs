@@ -95,9 +95,8 @@ namespace TorlaTec
                     program_Set_XRefTableAdapter.FillBy(telririo_Main_DatabaseDataSet.Program_Set_XRef, formsaveprogramset.ProgramSetID);
                     foreach (Telririo_Main_DatabaseDataSet.Program_Set_XRefRow row in telririo_Main_DatabaseDataSet.Program_Set_XRef)
                     {
-                        fr = (DataRow)row;
+                        fr = row;
                         DataRow fRowA = telririo_Main_DatabaseDataSet.Sequence_Table.Rows.Find((int)fr["Sequence ID"]);
-                        sequenceIndex = (int)fRowA["ID"];
 
                         sequence_TableTableAdapter.Delete((int)fRowA["ID"], (int)fRowA["Segment A"], (int)fRowA["Segment B"], (int)fRowA["Segment C"], (int)fRowA["Segment D"]);
                         sequence_TableTableAdapter.Update(telririo_Main_DatabaseDataSet.Sequence_Table);
@@ -196,7 +195,7 @@ namespace TorlaTec
                     i++;
                 }
 
-                if (dgr.Cells["SegC"].Value.ToString().ToString() == "B")
+                if (dgr.Cells["SegC"].Value.ToString() == "B")
                 {
                     moveSegment(dgr, "SegD", "SegC");
                 }
@@ -391,7 +390,6 @@ namespace TorlaTec
             bool result = false;
             if (!string.IsNullOrEmpty(filename))
             {
-                FileInfo fi = new FileInfo(WavFilePath + filename);
                 if (File.Exists(WavFilePath + filename))
                 {
                     PlayList.Enqueue(filename);
@@ -430,11 +428,9 @@ namespace TorlaTec
         private void displaySounderFile()
         {
             FileStream fileStream;
-            FileInfo fi;
             DataRow fr;
             bool error = false;
 
-            fi = new FileInfo(Properties.Settings.Default.DFU_File_Path + "sounder.ful");
             fileStream = new FileStream(Properties.Settings.Default.DFU_File_Path + "sounder.ful", FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fileStream);
             // The sounder file holds up to 32 sequence records starting at offset 0x700, each four
