@@ -157,7 +157,7 @@ namespace TorlaTec
         /// </summary>
         private void messageSort()
             { // start of message sort method
-            try //(5)
+            try
                 { // start of try
                 message_Table_QueryTableAdapter.FillBy(telririo_Main_DatabaseDataSet.Message_Table_Query, 
                     messageGender, 
@@ -167,9 +167,9 @@ namespace TorlaTec
                     messageDescription,
                     Customer);
                 } // end of try
-            catch (Exception messageError) //(5)
+            catch (Exception messageError)
                 { //start of catch
-                MessageBox.Show(messageError.Message); // (3)
+                MessageBox.Show(messageError.Message);
                 } // end of catch
             } // end of message sort method
 
